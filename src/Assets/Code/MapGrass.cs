@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+
+public class MapGrass : MonoBehaviour,ChickButtonDown
+{
+    public void OnThisDown()
+    {
+        Destroy(gameObject);
+    }
+}
