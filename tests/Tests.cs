@@ -64,6 +64,8 @@ public class Tests
         Assert.Equal("背包满啦！", mp.word.text);
         Run(1.1f);
         Assert.False(t.gameObject.destroyed);
+        Pick(27);
+        Assert.Equal(new[] { 1, 2, 0 }, mp.whichYao);
     }
     [Fact]
     public void PressOnWhatThePlayerTouches()

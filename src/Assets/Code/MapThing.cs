@@ -131,7 +131,7 @@ public class MapThing : MonoBehaviour,ChickButtonDown
                 case 27:
 
                     mp.whichBao = 2; mp.skills[3].sprite = mp.toolSps[27];
-                    mp.whichYao[1] = 0;
+                    mp.whichYao[2] = 0;
                     mp.yaos[2].sprite = mp.toolSps[29];
                     break;
                 case 28:
