@@ -15,8 +15,6 @@ public class Object
 
 public static class Time { public static float time; }
 
-public static class Debug { }
-
 public static class Random
 {
     static System.Random r = new();

@@ -6,8 +6,6 @@ using UnityEngine;
 
 using Zenject;
 
-using Debug = UnityEngine.Debug;
-
 
 
 public class MapThing : MonoBehaviour,ChickButtonDown
