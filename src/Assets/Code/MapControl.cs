@@ -39,13 +39,13 @@ public class MapControl : MonoBehaviour
         }
         MakeAWord("背包满啦！");
     }
-    public void CountHear()
+    public void CountHead()
     {
         Arm = headArm + WearArm;
     }
     public void CountArm()
     {
-        CountHear();
+        CountHead();
     }
     public void MakeAWord(string w)
     {

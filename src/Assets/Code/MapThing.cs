@@ -96,15 +96,15 @@ public class MapThing : MonoBehaviour,ChickButtonDown
                     break;
                 case 20:
 
-                    mp.headArm = 35;mp.CountHear();mp.skills[1].sprite = mp.toolSps[20];
+                    mp.headArm = 35;mp.CountHead();mp.skills[1].sprite = mp.toolSps[20];
                     break;
                 case 21:
 
-                    mp.headArm = 50; mp.CountHear(); mp.skills[1].sprite = mp.toolSps[21];
+                    mp.headArm = 50; mp.CountHead(); mp.skills[1].sprite = mp.toolSps[21];
                     break;
                 case 22:
 
-                    mp.headArm = 65; mp.CountHear(); mp.skills[1].sprite = mp.toolSps[22];
+                    mp.headArm = 65; mp.CountHead(); mp.skills[1].sprite = mp.toolSps[22];
                     break;
                 case 23:
 
